@@ -194,8 +194,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("MoveFirst", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.MoveFirst();
-            return returnValue;
+            return ocx.MoveFirst();
         }
         public virtual int MoveNext()
         {
@@ -203,8 +202,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("MoveNext", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.MoveNext();
-            return returnValue;
+            return ocx.MoveNext();
         }
         public virtual int SetSerFileName(System.String strSerFilePath)
         {
@@ -212,8 +210,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetSerFileName", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.SetSerFileName(strSerFilePath);
-            return returnValue;
+            return ocx.SetSerFileName(strSerFilePath);
         }
         public virtual int MoveEnd()
         {
@@ -221,8 +218,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("MoveEnd", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.MoveEnd();
-            return returnValue;
+            return ocx.MoveEnd();
         }
         public virtual int Play()
         {
@@ -230,8 +226,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Play", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.Play();
-            return returnValue;
+            return ocx.Play();
         }
         public virtual int GetCurrentSubHeadInfo(object pSubHeadInfo)
         {
@@ -239,8 +234,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetCurrentSubHeadInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.GetCurrentSubHeadInfo(pSubHeadInfo);
-            return returnValue;
+            return ocx.GetCurrentSubHeadInfo(pSubHeadInfo);
         }
         public virtual int BufToSerHeadInfo(object pBuf, object pSerHeadInfo)
         {
@@ -248,8 +242,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("BufToSerHeadInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.BufToSerHeadInfo(pBuf, pSerHeadInfo);
-            return returnValue;
+            return ocx.BufToSerHeadInfo(pBuf, pSerHeadInfo);
         }
         public virtual int BufToSubHeadInfo(object pBuf, object pInfo)
         {
@@ -257,8 +250,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("BufToSubHeadInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.BufToSubHeadInfo(pBuf, pInfo);
-            return returnValue;
+            return ocx.BufToSubHeadInfo(pBuf, pInfo);
         }
         public virtual int GetSerHeadInfo(object pInfo, int nBufSize)
         {
@@ -266,8 +258,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetSerHeadInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.GetSerHeadInfo(pInfo, nBufSize);
-            return returnValue;
+            return ocx.GetSerHeadInfo(pInfo, nBufSize);
         }
         public virtual object GetImageDataPtr()
         {
@@ -275,8 +266,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetImageDataPtr", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            object returnValue = ocx.GetImageDataPtr();
-            return returnValue;
+            return ocx.GetImageDataPtr();
         }
         public virtual object GetImageBitmapInfoHeaderPtr()
         {
@@ -284,8 +274,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetImageBitmapInfoHeaderPtr", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            object returnValue = ocx.GetImageBitmapInfoHeaderPtr();
-            return returnValue;
+            return ocx.GetImageBitmapInfoHeaderPtr();
         }
         public virtual int Test(object pVal)
         {
@@ -293,8 +282,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Test", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.Test(pVal);
-            return returnValue;
+            return ocx.Test(pVal);
         }
         public virtual int MoveLast()
         {
@@ -302,8 +290,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("MoveLast", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.MoveLast();
-            return returnValue;
+            return ocx.MoveLast();
         }
         public virtual int Stop()
         {
@@ -311,8 +298,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("Stop", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.Stop();
-            return returnValue;
+            return ocx.Stop();
         }
         public virtual int SetShowWay(short nShowWayCount, object vtShowWay)
         {
@@ -320,8 +306,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetShowWay", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.SetShowWay(nShowWayCount, vtShowWay);
-            return returnValue;
+            return ocx.SetShowWay(nShowWayCount, vtShowWay);
         }
         public virtual int SetZoomShowWay(short nZoomShowWayCount, object vtZoomShowWay)
         {
@@ -329,8 +314,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetZoomShowWay", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.SetZoomShowWay(nZoomShowWayCount, vtZoomShowWay);
-            return returnValue;
+            return ocx.SetZoomShowWay(nZoomShowWayCount, vtZoomShowWay);
         }
         public virtual int GetCurrentFrameNo()
         {
@@ -338,8 +322,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetCurrentFrameNo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.GetCurrentFrameNo();
-            return returnValue;
+            return ocx.GetCurrentFrameNo();
         }
         public virtual int CopyCurrentFrameData(ref int nWidth, ref int nHeight, ref int nInterlace, int nType, object varpD)
         {
@@ -347,8 +330,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("CopyCurrentFrameData", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.CopyCurrentFrameData(ref nWidth, ref nHeight, ref nInterlace, nType, varpD);
-            return returnValue;
+            return ocx.CopyCurrentFrameData(ref nWidth, ref nHeight, ref nInterlace, nType, varpD);
         }
         public virtual int MoveTo(int nPos)
         {
@@ -356,8 +338,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("MoveTo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.MoveTo(nPos);
-            return returnValue;
+            return ocx.MoveTo(nPos);
         }
         public virtual int GetSerHeadInfoVB(ref int pInfo, int nBufSize)
         {
@@ -365,8 +346,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetSerHeadInfoVB", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.GetSerHeadInfoVB(ref pInfo, nBufSize);
-            return returnValue;
+            return ocx.GetSerHeadInfoVB(ref pInfo, nBufSize);
         }
         public virtual short test111(object x)
         {
@@ -374,8 +354,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("test111", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            short returnValue = ocx.test111(x);
-            return returnValue;
+            return ocx.test111(x);
         }
         public virtual void SetPlaySpeed(int nPlaySpeed)
         {
@@ -391,8 +370,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetPlaySpeed", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.GetPlaySpeed();
-            return returnValue;
+            return ocx.GetPlaySpeed();
         }
         public virtual int SetDetailWndPosition(int nLeft, int nTop)
         {
@@ -400,8 +378,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SetDetailWndPosition", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.SetDetailWndPosition(nLeft, nTop);
-            return returnValue;
+            return ocx.SetDetailWndPosition(nLeft, nTop);
         }
         public virtual int CopyCurrentFrameDataVB(ref int nWidth, ref int nHeight, ref int nInterlace, int nType, object pImg)
         {
@@ -409,8 +386,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("CopyCurrentFrameDataVB", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.CopyCurrentFrameDataVB(ref nWidth, ref nHeight, ref nInterlace, nType, pImg);
-            return returnValue;
+            return ocx.CopyCurrentFrameDataVB(ref nWidth, ref nHeight, ref nInterlace, nType, pImg);
         }
         public virtual int SaveToLocal(System.String strFilePath, int fpCallBack)
         {
@@ -418,8 +394,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("SaveToLocal", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.SaveToLocal(strFilePath, fpCallBack);
-            return returnValue;
+            return ocx.SaveToLocal(strFilePath, fpCallBack);
         }
         public virtual int GetKeyFrameNo()
         {
@@ -427,8 +402,7 @@ namespace AxSPLAYERLib
 			{
 				throw new AxHost.InvalidActiveXStateException("GetKeyFrameNo", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-            int returnValue = ocx.GetKeyFrameNo();
-            return returnValue;
+            return ocx.GetKeyFrameNo();
         }
         public virtual void AboutBox()
         {
